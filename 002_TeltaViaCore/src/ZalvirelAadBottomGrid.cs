@@ -1,0 +1,75 @@
+using Xamarin.Forms;
+
+namespace TeltaVia.Core
+{
+    public partial class ZalvirelAadBottomGrid : ZalvirelAadBottomPage
+    {
+        /// <summary>
+        /// This overload only stores the grid and never assigns it as page content, so the caller
+        /// must do that.
+        /// </summary>
+        public ZalvirelAadBottomGrid(Grid gridContent)
+        {
+            GridContent = gridContent;
+        }
+
+        public ZalvirelAadBottomGrid()
+        {
+            GridContent = CreateGrid();
+            Content = GridContent;
+        }
+
+        protected Grid CreateGrid()
+        {
+            Grid grid = new Grid();
+
+            RowDefinition rowHeader = new RowDefinition();
+            RowDefinition rowSlider = new RowDefinition();
+            RowDefinition rowMain = new RowDefinition();
+
+            // The first two rows split the leftover height equally after the auto row is measured.
+            rowHeader.Height = new GridLength(1, GridUnitType.Star);
+            rowSlider.Height = new GridLength(1, GridUnitType.Star);
+            // Auto height sizes the bottom row to the banner's requested height of 80.
+            rowMain.Height = new GridLength(1, GridUnitType.Auto);
+
+            grid.RowDefinitions.Add(rowHeader);
+            grid.RowDefinitions.Add(rowSlider);
+            grid.RowDefinitions.Add(rowMain);
+
+            grid.VerticalOptions = LayoutOptions.FillAndExpand;
+
+            BannerAdView bannerAdView = new BannerAdView
+            {
+                VerticalOptions = LayoutOptions.EndAndExpand,
+                HorizontalOptions = LayoutOptions.CenterAndExpand,
+                WidthRequest = 400,
+                HeightRequest = 80
+            };
+
+            grid.Children.Add(bannerAdView);
+            // Row indices are zero-based, so index 2 is the bottom banner row.
+            Grid.SetRow(bannerAdView, 2);  //The Third Row
+
+
+            stackContent = new StackLayout();
+            grid.Children.Add(stackContent);
+            // Content goes in the middle row; row 0 holds nothing.
+            Grid.SetRow(stackContent, 1);
+
+            return grid;
+        }
+    }
+
+    /// <summary>
+    /// Create this so I have something to differentiate the Banner Ad uninque from all other views
+    /// </summary>
+    public class BannerAdView : View
+    {
+        public BannerAdView()
+        {
+
+        }
+    }
+
+}
