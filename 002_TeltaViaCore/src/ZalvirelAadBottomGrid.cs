@@ -4,6 +4,9 @@ namespace TeltaVia.Core
 {
     public partial class ZalvirelAadBottomGrid : ZalvirelAadBottomPage
     {
+        protected Grid GridContent { get; set; }
+        protected StackLayout stackContent;
+
         /// <summary>
         /// This overload only stores the grid and never assigns it as page content, so the caller
         /// must do that.

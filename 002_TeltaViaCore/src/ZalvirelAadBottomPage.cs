@@ -23,6 +23,11 @@ namespace TeltaVia.Core
         public string adInterstitialID { get; set; }
         public string bannerID { get; set; }
         public string TestDeviceID { get; set; }
+
+        public StackLayout PlaceStackLayout { get; set; }
+        public double _ScreenWidth { get; set; }
+        public double _ScreenHeight { get; set; }
+        public bool _IsPortrait { get; set; }
        
         protected override void OnSizeAllocated(double width, double height)
         {
