@@ -15,8 +15,7 @@ namespace CatchBananas.Core
                 HorizontalOptions = LayoutOptions.CenterAndExpand,
             };
             int clicked = 0;
-            // Postfix increment shows the old count, so the first tap reads "Clicked: 0".
-            button.Clicked += (s, e) => { button.Text = "Clicked: " + clicked++; };
+            button.Clicked += (s, e) => { button.Text = "Clicked: " + ++clicked; };
 
             // The single button fills the whole page as its content.
             this.Content = button;

@@ -21,6 +21,8 @@ namespace CatchBananas.Core.ViewModels
         {
             // Must run first so that btnClick exists before it is moved into the grid.
             this.InitializeComponent();
+            // The XAML made the bare button the page's content; the page shows the grid instead.
+            this.Content = this.GridContent;
             this.MainText = "robin";
             // Adds the button to the grid's content and places it in row 1.
             this.GridContent.Children.Add(btnClick);

@@ -11,6 +11,8 @@ using System.Windows.Interop;
 using TeltaVia.WinPhone.Views;
 using Xamarin.Forms.Platform.WinPhone;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(ZalvirelAadBottomPage), typeof(ZalvirelAadBottomPageRendererMS))]
+
 namespace TeltaVia.WinPhone.Views
 {
     public class ZalvirelAadBottomPageRendererMS : PageRenderer
