@@ -37,6 +37,8 @@ namespace Tests
             ICommand gotoCommand = page.gotoCommand;
             gotoCommand.Execute(null);
             Assert.IsType<SecondPageActivateGame>(navigation.CurrentPage);
+
+            Assert.IsType<Button>(new FirstPageXaml("banana").Content);
         }
 
         [Fact]
@@ -73,6 +75,8 @@ namespace Tests
             var button = grid.Children.OfType<Button>().Single();
             Assert.Equal(1, Grid.GetRow(button));
             AssertBannerAtBottom(grid, 640);
+
+            Assert.Single(((Grid)new FirstPageXamlWP81("banana").Content).Children.OfType<Button>());
         }
 
         [Theory]

@@ -17,7 +17,7 @@ namespace CatchBananas.Core.ViewModels
             MainText = "robin";
         }
 
-        public FirstPageXaml(string mainText)
+        public FirstPageXaml(string mainText) : this()
         {
             MainText = mainText;
         }

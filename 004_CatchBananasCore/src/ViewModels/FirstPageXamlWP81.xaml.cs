@@ -30,9 +30,9 @@ namespace CatchBananas.Core.ViewModels
         }
 
         /// <summary>
-        /// This overload skips InitializeComponent, so btnClick and the layout are never built.
+        /// This overload builds the same layout as the default one, then sets the given text.
         /// </summary>
-        public FirstPageXamlWP81(string mainText)
+        public FirstPageXamlWP81(string mainText) : this()
         {
             this.MainText = mainText;
         }
