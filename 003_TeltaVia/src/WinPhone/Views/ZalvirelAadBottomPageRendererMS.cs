@@ -152,6 +152,9 @@ namespace TeltaVia.WinPhone.Views
             row.Height = new GridLength(1, GridUnitType.Star);
             row2.Height = new GridLength(1, GridUnitType.Auto);
 
+            grid.RowDefinitions.Add(row);
+            grid.RowDefinitions.Add(row2);
+
             return grid;
         }
 
