@@ -8,8 +8,7 @@ namespace TeltaVia.Core
         {
             ZalvirelAadBottomGrid zalvirelAadBottomGrid = new ZalvirelAadBottomGrid();
             // Wrapping in a navigation page lets further pages be pushed from here.
-            var nav = new NavigationPage(zalvirelAadBottomGrid);
-            MainPage = nav;
+            MainPage = new NavigationPage(zalvirelAadBottomGrid);
             // The bar is hidden per page, so this setting applies only to this page, not to pages
             // pushed later.
             NavigationPage.SetHasNavigationBar(zalvirelAadBottomGrid, false);

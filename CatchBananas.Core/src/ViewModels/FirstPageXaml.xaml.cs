@@ -36,8 +36,7 @@ namespace CatchBananas.Core.ViewModels
             {
                 // The push is not awaited here, so running the command returns before navigation
                 // finishes.
-                Action act = new Action(() => Navigation.PushAsync(new SecondPageActivateGame()));
-                return new Command(act);
+                return new Command(() => Navigation.PushAsync(new SecondPageActivateGame()));
             }
         }
 

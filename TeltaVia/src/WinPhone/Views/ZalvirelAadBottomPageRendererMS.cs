@@ -75,12 +75,6 @@ namespace TeltaVia.WinPhone.Views
 
             try
             {
-                var screenWidth = 0.0;
-                var screenHeight = 0.0;
-
-                screenHeight = parent._ScreenHeight;
-                screenWidth = parent._ScreenWidth;
-
                 bannerAd = new AdMediatorControl()
                 {
                     Name = "AdMediator_D93902",
@@ -97,9 +91,7 @@ namespace TeltaVia.WinPhone.Views
                 bannerAd.AdMediatorError += AdMediator_Bottom_AdMediatorError;
                 bannerAd.AdSdkEvent += AdMediator_Bottom_AdSdkEvent;
 
-                var yPos = screenHeight - bannerAd.ActualHeight;
-
-                bannerAd.SetValue(Canvas.TopProperty, yPos);
+                bannerAd.SetValue(Canvas.TopProperty, parent._ScreenHeight - bannerAd.ActualHeight);
 
                 Children.Add(bannerAd);
             }
@@ -137,9 +129,7 @@ namespace TeltaVia.WinPhone.Views
             int screenHeight = (int)Math.Ceiling(content.ActualHeight * scaleFactor);
             int screenWidth = (int)Math.Ceiling(content.ActualWidth * scaleFactor);
 
-            var returnSize = new System.Windows.Size(screenWidth, screenHeight);
-
-            return returnSize;
+            return new System.Windows.Size(screenWidth, screenHeight);
         }
 
         public Grid CreateGrid()
