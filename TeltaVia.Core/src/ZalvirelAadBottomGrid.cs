@@ -27,18 +27,18 @@ namespace TeltaVia.Core
             Grid grid = new Grid();
 
             RowDefinition rowHeader = new RowDefinition();
-            RowDefinition rowSlider = new RowDefinition();
-            RowDefinition rowMain = new RowDefinition();
+            RowDefinition rowContent = new RowDefinition();
+            RowDefinition rowBanner = new RowDefinition();
 
             // The first two rows split the leftover height equally after the auto row is measured.
             rowHeader.Height = new GridLength(1, GridUnitType.Star);
-            rowSlider.Height = new GridLength(1, GridUnitType.Star);
+            rowContent.Height = new GridLength(1, GridUnitType.Star);
             // Auto height sizes the bottom row to the banner's requested height of 80.
-            rowMain.Height = new GridLength(1, GridUnitType.Auto);
+            rowBanner.Height = new GridLength(1, GridUnitType.Auto);
 
             grid.RowDefinitions.Add(rowHeader);
-            grid.RowDefinitions.Add(rowSlider);
-            grid.RowDefinitions.Add(rowMain);
+            grid.RowDefinitions.Add(rowContent);
+            grid.RowDefinitions.Add(rowBanner);
 
             grid.VerticalOptions = LayoutOptions.FillAndExpand;
 
